@@ -8,13 +8,11 @@ namespace GalrilorActivatorApp.Tests
 {
     public class PaintingTests
     {
-        private static Color PixelOf(Control control, int x, int y)
+        private static Bitmap Render(Control control)
         {
-            using (Bitmap bitmap = new Bitmap(control.Width, control.Height))
-            {
-                control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
-                return bitmap.GetPixel(x, y);
-            }
+            Bitmap bitmap = new Bitmap(control.Width, control.Height);
+            control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
+            return bitmap;
         }
 
         [Fact]
@@ -29,9 +27,12 @@ namespace GalrilorActivatorApp.Tests
                 button.BorderColor = Color.FromArgb(10, 10, 200);
                 parent.Controls.Add(button);
 
-                Assert.Equal(parent.BackColor.ToArgb(), PixelOf(button, 0, 0).ToArgb());
-                Assert.Equal(button.BgColor.ToArgb(), PixelOf(button, 60, 20).ToArgb());
-                Assert.Equal(button.BorderColor.ToArgb(), PixelOf(button, 0, 20).ToArgb());
+                using (Bitmap bitmap = Render(button))
+                {
+                    Assert.Equal(parent.BackColor.ToArgb(), bitmap.GetPixel(0, 0).ToArgb());
+                    Assert.Equal(button.BgColor.ToArgb(), bitmap.GetPixel(60, 20).ToArgb());
+                    Assert.Equal(button.BorderColor.ToArgb(), bitmap.GetPixel(0, 20).ToArgb());
+                }
             }
         }
 
@@ -44,9 +45,15 @@ namespace GalrilorActivatorApp.Tests
                 StatusPanel panel = form.Controls.OfType<StatusPanel>().Single();
                 RoundedButton button = form.Controls.OfType<RoundedButton>().Single();
 
-                Assert.Equal(Color.FromArgb(28, 24, 21).ToArgb(), PixelOf(panel, 200, 40).ToArgb());
+                using (Bitmap before = Render(panel))
+                {
+                    Assert.Equal(Color.FromArgb(28, 24, 21).ToArgb(), before.GetPixel(200, 40).ToArgb());
+                }
                 button.PerformClick();
-                Assert.Equal(Color.FromArgb(13, 33, 23).ToArgb(), PixelOf(panel, 200, 40).ToArgb());
+                using (Bitmap after = Render(panel))
+                {
+                    Assert.Equal(Color.FromArgb(13, 33, 23).ToArgb(), after.GetPixel(200, 40).ToArgb());
+                }
             }
         }
     }
